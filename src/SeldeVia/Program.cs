@@ -14,15 +14,15 @@ namespace SeldeVia
 
             // Visual styles and text rendering must be set before any form is created.
             Application.EnableVisualStyles();
-            System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+            Application.SetCompatibleTextRenderingDefault(false);
 
             //Show Progress Bar
-            SeldeVia.cProgressBar pb = new cProgressBar();
+            cProgressBar pb = new cProgressBar();
             // The bar closes itself when the work completes, letting Main continue to the result
             // message.
             pb.CloseOnComplete = true;
             pb.IsItPercentageBased = true;
-            SeldeVia.sGetUpdates uu = new sGetUpdates();
+            sGetUpdates uu = new sGetUpdates();
             pb.ShowProgressBar("Checking, please wait ...", uu.GetUpdates);
             // ErrorFromThread is read only after ShowProgressBar returns; a non-null value means
             // GetUpdates failed, and it becomes the message shown.

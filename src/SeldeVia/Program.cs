@@ -22,8 +22,8 @@ namespace SeldeVia
             // message.
             pb.CloseOnComplete = true;
             pb.IsItPercentageBased = true;
-            sGetUpdates uu = new sGetUpdates();
-            pb.ShowProgressBar("Checking, please wait ...", uu.GetUpdates);
+            sGetUpdates updates = new sGetUpdates();
+            pb.ShowProgressBar("Checking, please wait ...", updates.GetUpdates);
             // ErrorFromThread is read only after ShowProgressBar returns; a non-null value means
             // GetUpdates failed, and it becomes the message shown.
             if (pb.ErrorFromThread != null)
